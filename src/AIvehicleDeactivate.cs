@@ -9,11 +9,9 @@ public class AIvehicleDeactivate : MonoBehaviour {
 
 	public AIvehicleDeactivate () {}
 
-	/// <summary>
-	/// Unity tag comparison is exact and case-sensitive.
-	/// </summary>
 	void OnTriggerEnter (Collider PlayerImpact){
-		if (PlayerImpact.gameObject.tag == "PLayerPlane") {
+		if (PlayerImpact.gameObject.tag == "PlayerPlane") {
+			AI_BUS.SetActive(false);
 		}
 	}
 }

@@ -142,9 +142,8 @@ public class InGameColorChange : MonoBehaviour {
 						print ("Plane Founded n Added Texture1");
 					
 				}	
-			else if(PlaneSelection.planeTextureNumber ==1)
+			else if(PlaneSelection.planeTextureNumber ==1 && PlaneSelection.ColorTap==true)
 				{
-					// This branch does not check ColorTap, so index 1 applies even without a tap.
 					PlaneMaterial.mainTexture = Plane04Texture[1];
 						print ("Plane Founded n Added Texture2");
 					

@@ -1,0 +1,5 @@
+public enum JWheelType {
+	Front,
+	Back,
+	All
+}

@@ -1,0 +1,4 @@
+public class MenuFinal {
+	public static int check;
+	public static bool cameFromLevelCompeter;
+}

@@ -1,0 +1,4 @@
+public class gameEnum {
+	public const string Score = "Score";
+	public const string LevelsUnlocked = "LevelsUnlocked";
+}

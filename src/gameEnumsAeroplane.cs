@@ -1,0 +1,4 @@
+public class gameEnumsAeroplane {
+	public const string totalUnlockedLevels = "totalUnlockedLevels";
+	public const string totalUnlockedPlanes = "totalUnlockedPlanes";
+}
