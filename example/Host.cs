@@ -20,10 +20,13 @@ public static class Host
 		Engine.Frame(FrameTime);
 	}
 
-	/// <summary>An active object of the scene by that name, else an inactive one.</summary>
-	public static GameObject Named(string name)
+	/// <summary>An active object of the scene by that name, else an inactive one; "Parent/Name" picks the one under Parent.</summary>
+	public static GameObject Named(string path)
 	{
-		return GameObject.Find(name) ?? Engine.Objects.FirstOrDefault(o => o.name == name);
+		int slash = path.LastIndexOf('/');
+		string name = path.Substring(slash + 1), parent = slash < 0 ? null : path.Substring(0, slash);
+		Func<GameObject, bool> match = o => o.name == name && (parent == null || (o.transform.parent != null && o.transform.parent.name == parent));
+		return Engine.Objects.FirstOrDefault(o => match(o) && o.activeInHierarchy) ?? Engine.Objects.FirstOrDefault(match);
 	}
 
 	public static void Wait(float seconds)
