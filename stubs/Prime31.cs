@@ -63,35 +63,17 @@ namespace Prime31
 			UnityEngine.Debug.Log(Describe(obj));
 		}
 
+		// A list is logged as its count, then one line per item.
 		static string Describe(object obj)
 		{
-			if (obj == null)
-				return "null";
-			if (obj is string)
-				return (string)obj;
 			ICollection collection = obj as ICollection;
-			if (collection != null)
-			{
-				StringBuilder sb = new StringBuilder();
-				sb.Append(obj.GetType().Name).Append(" count: ").Append(collection.Count);
-				foreach (object item in collection)
-					sb.Append("\n  ").Append(DescribeItem(item));
-				return sb.ToString();
-			}
-			return DescribeItem(obj);
-		}
-
-		static string DescribeItem(object item)
-		{
-			if (item == null)
-				return "null";
-			GooglePurchase purchase = item as GooglePurchase;
-			if (purchase != null)
-				return "GooglePurchase productId: " + purchase.productId;
-			GoogleSkuInfo sku = item as GoogleSkuInfo;
-			if (sku != null)
-				return "GoogleSkuInfo productId: " + sku.productId;
-			return item.ToString();
+			if (collection == null)
+				return obj == null ? "null" : obj.ToString();
+			StringBuilder sb = new StringBuilder();
+			sb.Append(obj.GetType().Name).Append(" count: ").Append(collection.Count);
+			foreach (object item in collection)
+				sb.Append("\n  ").Append(item);
+			return sb.ToString();
 		}
 	}
 }

@@ -42,10 +42,6 @@ public class iTween : MonoBehaviour
 	// Builds a Hashtable from alternating key, value arguments.
 	public static Hashtable Hash(params object[] args)
 	{
-		if (args == null)
-			return new Hashtable();
-		if (args.Length % 2 != 0)
-			throw new System.ArgumentException("iTween.Hash needs an even number of arguments (key, value pairs)");
 		Hashtable table = new Hashtable(args.Length / 2);
 		for (int i = 0; i < args.Length; i += 2)
 			table[args[i]] = args[i + 1];
@@ -55,8 +51,6 @@ public class iTween : MonoBehaviour
 	// Moves the target to "x"/"y"/"z" over "time" seconds after "delay" seconds.
 	public static void MoveTo(GameObject target, Hashtable args)
 	{
-		if (target == null || args == null)
-			return;
 		StopRunning(target, Kind.Move);
 
 		iTween tween = target.AddComponent<iTween>();
@@ -77,8 +71,6 @@ public class iTween : MonoBehaviour
 	// Fades the target's GUITexture alpha to "alpha" over "time" seconds after "delay" seconds.
 	public static void FadeTo(GameObject target, Hashtable args)
 	{
-		if (target == null || args == null)
-			return;
 		StopRunning(target, Kind.Fade);
 
 		iTween tween = target.AddComponent<iTween>();
@@ -91,12 +83,10 @@ public class iTween : MonoBehaviour
 	static void StopRunning(GameObject target, Kind kind)
 	{
 		iTween[] running = target.GetComponents<iTween>();
-		if (running == null)
-			return;
 		for (int i = 0; i < running.Length; i++)
 		{
 			iTween other = running[i];
-			if (other == null || other.dead || other.kind != kind)
+			if (other.dead || other.kind != kind)
 				continue;
 			other.dead = true;
 			Destroy(other);
@@ -233,28 +223,13 @@ public class iTween : MonoBehaviour
 		return 0.5f * Mathf.Pow(2f, -10f * u) * wave + 1f;
 	}
 
-	// Keys are matched without regard to case ("easeType" and "easetype" are the same).
 	static bool Has(Hashtable args, string key)
 	{
-		return Find(args, key) != null;
+		return args.ContainsKey(key);
 	}
 
 	static object Get(Hashtable args, string key)
 	{
-		object found = Find(args, key);
-		return found == null ? null : args[found];
-	}
-
-	static object Find(Hashtable args, string key)
-	{
-		if (args.ContainsKey(key))
-			return key;
-		foreach (object k in args.Keys)
-		{
-			string s = k as string;
-			if (s != null && string.Equals(s, key, System.StringComparison.OrdinalIgnoreCase))
-				return k;
-		}
-		return null;
+		return args[key];
 	}
 }

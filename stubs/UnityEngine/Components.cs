@@ -8,8 +8,8 @@ namespace UnityEngine
 {
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity, angularVelocity;
-		public float drag, mass = 1;
+		public Vector3 velocity;
+		public float drag;
 		public bool isKinematic, useGravity = true, freezeRotation;
 		public RigidbodyConstraints constraints;
 	}
@@ -42,14 +42,12 @@ namespace UnityEngine
 
 	public struct ContactPoint
 	{
-		public Collider thisCollider, otherCollider;
-		public Vector3 point;
+		public Collider thisCollider;
 	}
 
 	public class Collision
 	{
 		public GameObject gameObject;
-		public Collider collider;
 		public ContactPoint[] contacts;
 	}
 
@@ -75,7 +73,7 @@ namespace UnityEngine
 					far = Math.Min(far, Math.Max(t1, t2));
 					miss = near > far;
 				}
-				if (!miss && near < hit.distance) hit = new RaycastHit { collider = c, distance = near, point = ray.origin + ray.direction * near };
+				if (!miss && near < hit.distance) hit = new RaycastHit { collider = c, distance = near };
 			}
 			return hit.collider != null;
 		}
@@ -102,15 +100,15 @@ namespace UnityEngine
 
 		static Collision Hit(GameObject other, Collider otherCollider, Collider own)
 		{
-			ContactPoint p = new ContactPoint { thisCollider = own, otherCollider = otherCollider, point = other.transform.position };
-			return new Collision { gameObject = other, collider = otherCollider, contacts = new ContactPoint[] { p } };
+			ContactPoint p = new ContactPoint { thisCollider = own };
+			return new Collision { gameObject = other, contacts = new ContactPoint[] { p } };
 		}
 	}
 
 	/// <summary>A perspective camera looking along its forward axis.</summary>
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60, nearClipPlane = 0.3f, farClipPlane = 1000;
+		public float fieldOfView = 60, nearClipPlane = 0.3f;
 
 		public static Camera main
 		{
@@ -201,7 +199,6 @@ namespace UnityEngine
 				if (own == null && sharedMaterial != null) own = sharedMaterial = new Material(sharedMaterial) { name = sharedMaterial.name + " (Instance)" };
 				return own;
 			}
-			set { own = sharedMaterial = value; }
 		}
 	}
 

@@ -40,14 +40,6 @@ namespace UnityEngine
 			Engine.Awaken(clone);
 			return c != null ? clone.components[source.components.IndexOf(c)] : clone;
 		}
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			Object o = Instantiate(original);
-			Transform t = o is Component ? ((Component)o).transform : ((GameObject)o).transform;
-			t.position = position;
-			t.rotation = rotation;
-			return o;
-		}
 		/// <summary>Takes effect at the end of the frame.</summary>
 		public static void Destroy(Object o) { if ((object)o != null) Engine.destroyQueue.Add(o); }
 		public override string ToString() { return name; }
@@ -63,7 +55,6 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") {}
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -185,7 +176,6 @@ namespace UnityEngine
 			if (!co.done) Engine.coroutines.Add(co);
 			return co;
 		}
-		public void StopAllCoroutines() { Engine.coroutines.RemoveAll(c => c.owner == this); }
 		public void Invoke(string methodName, float time)
 		{
 			Engine.invokes.Add(new Engine.Pending { owner = this, method = methodName, at = Time.time + time });
@@ -211,7 +201,6 @@ namespace UnityEngine
 				rotation = r;
 			}
 		}
-		public int childCount { get { return gameObject.children.Count; } }
 		public Transform GetChild(int i) { return gameObject.children[i].transform; }
 
 		public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
@@ -229,9 +218,7 @@ namespace UnityEngine
 			get { return parent == null ? localRot : parent.rotation * localRot; }
 			set { localRot = parent == null ? value : Quaternion.Inverse(parent.rotation) * value; }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
-		public Vector3 forward { get { return rotation * Vector3.forward; } }
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 		public Vector3 InverseTransformPoint(Vector3 p)
