@@ -48,11 +48,11 @@ namespace UnityEngine
 			{
 				fixedTime -= FixedStep;
 				Time.deltaTime = FixedStep;
-				Broadcast("FixedUpdate", true);
+				Broadcast("FixedUpdate");
 			}
 			Time.deltaTime = frameDelta;
 			RunStarts();
-			Broadcast("Update", true);
+			Broadcast("Update");
 			foreach (Coroutine co in coroutines.ToArray())
 			{
 				if (co.done || co.resumeFrame > Time.frameCount || co.resumeTime > Time.time) continue;
@@ -66,9 +66,9 @@ namespace UnityEngine
 				if (p.owner == null || !p.owner.gameObject.activeInHierarchy) continue;
 				Call(p.owner, p.method, null);
 			}
-			Broadcast("LateUpdate", true);
+			Broadcast("LateUpdate");
 			GUI.drawn.Clear();
-			Broadcast("OnGUI", true);
+			Broadcast("OnGUI");
 			FlushDestroyed();
 			Input.EndFrame();
 			if (pendingLevel != null)
@@ -138,13 +138,13 @@ namespace UnityEngine
 				}
 		}
 
-		static void Broadcast(string method, bool startedOnly)
+		static void Broadcast(string method)
 		{
 			foreach (GameObject o in objects.ToArray())
 				foreach (Component c in o.components.ToArray())
 				{
 					MonoBehaviour mb = c as MonoBehaviour;
-					if (mb == null || mb.destroyed || !mb.enabled || !o.activeInHierarchy || (startedOnly && !mb.started)) continue;
+					if (mb == null || mb.destroyed || !mb.enabled || !o.activeInHierarchy || !mb.started) continue;
 					Call(mb, method, null);
 				}
 		}

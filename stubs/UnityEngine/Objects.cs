@@ -84,7 +84,7 @@ namespace UnityEngine
 			Component c = (Component)Activator.CreateInstance(type);
 			c.gameObject = this;
 			components.Add(c);
-			if (!Engine.building && activeInHierarchy) Engine.Awaken(this);
+			Engine.Awaken(this);
 			return c;
 		}
 		public Component GetComponent(Type type) { return components.Find(c => type.IsInstanceOfType(c) && !c.destroyed); }
