@@ -144,6 +144,7 @@ public class FailScript : MonoBehaviour {
 		
 		if (Btn_MoreGames.GetScreenRect ().Contains (mousePosition)) { 
 			print ("MoreGames pressed");
+			gameConfigs.moreGames();
 			
 			
 		}	}

@@ -434,6 +434,7 @@ public class LevelWinScript : MonoBehaviour
         if (Game_Complete_MoreGames.guiTexture.GetScreenRect().Contains(position))
         {
             Btn_Audio.audio.Play();
+            gameConfigs.moreGames();
         }
     }
 

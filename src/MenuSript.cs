@@ -400,6 +400,8 @@ public static MenuSript myScript;
         {
         	print("playbutton pressed");
             LevelSelection.ShowLevel = 1;
+            LevelSelection.LS_Script.Btn_Previous.gameObject.SetActive(false);
+            LevelSelection.LS_Script.Btn_Next.gameObject.SetActive(true);
             LevelSelection.LS_Script.LS_TweenIN();
             print("ShowLevel"+ LevelSelection.ShowLevel);
  			Btn_Audio.audio.Play(); 

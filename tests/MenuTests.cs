@@ -46,6 +46,10 @@ public class MenuTests : GameTest
 		Assert.Equal(0, LevelSelection.ShowLevel);
 		Assert.True(OnScreen("Btn_Play"));
 		Assert.False(OnScreen("Level10"));
+
+		// Play again opens page 1 with Next and without Previous, whichever page was left.
+		Run("tap Btn_Play", "wait 1.5");
+		Assert.True(Named("Btn_Next").activeSelf && !Named("Btn_Previous").activeSelf);
 	}
 
 	[Fact]
@@ -124,6 +128,14 @@ public class MenuTests : GameTest
 		Assert.Contains("gameConfigs: shareWhatsapp", Log);
 		Assert.Contains("gameConfigs: shareFBMessenger", Log);
 		Assert.Contains("gameConfigs: shareTwitter", Log);
+
+		// More Games on the game-complete page and on the fail menu.
+		JControlledCar.currentlevel = 16;
+		Application.LoadLevel("WinLevel");
+		Run("wait 2", "tap Game_Complete_MoreGames");
+		Application.LoadLevel("Level01");
+		Run("wait 0.2", "tap tap", "touch Plane01_new(Clone) obstacle", "wait 2.1", "tap FailMenu/Btn_MoreGames");
+		Assert.Equal(3, Log.Split("gameConfigs: moreGames").Length - 1);
 	}
 
 	[Fact]
