@@ -70,15 +70,23 @@ public static class Host
 		else if (cmd == "axis" && w.Length == 3) Input.SetAxis(w[1], Number(w[2]));
 		else if (cmd == "wait" && w.Length == 2) Wait(Number(w[1]));
 		else if (cmd == "screen" && w.Length == 1) Screen();
-		else if ((cmd == "tap" || cmd == "hold" || cmd == "show") && w.Length == 2)
+		else if ((cmd == "tap" || cmd == "hold" || cmd == "show") && w.Length >= 2)
 		{
-			GameObject go = Named(w[1]);
-			if (go == null) return Say("no object named " + w[1]);
-			if (cmd == "tap") Tap(ScreenPoint(go));
-			else if (cmd == "show") Show(go);
+			string name = string.Join(" ", w.Skip(1));
+			GameObject go = Named(name);
+			if (go == null) return Say("no object named " + name);
+			if (cmd == "show")
+			{
+				Show(go);
+				return true;
+			}
+			Vector3 point = ScreenPoint(go);
+			// A device is pressed only on its screen.
+			if (point.x < 0 || point.y < 0 || point.x >= UnityEngine.Screen.width || point.y >= UnityEngine.Screen.height || point.z < 0) return Say(name + " is off screen");
+			if (cmd == "tap") Tap(point);
 			else
 			{
-				Input.mousePosition = ScreenPoint(go);
+				Input.mousePosition = point;
 				Input.Press();
 				Engine.Frame(FrameTime);
 			}
@@ -92,6 +100,8 @@ public static class Host
 			{
 				GameObject b = Named(w[2]);
 				if (b == null) return Say("no object named " + w[2]);
+				// An inactive object has no collider, so nothing touches it.
+				if (!a.activeInHierarchy || !b.activeInHierarchy) return Say((a.activeInHierarchy ? w[2] : w[1]) + " is inactive: no contact");
 				Physics.Contact(a, b);
 			}
 			Engine.Frame(FrameTime);
@@ -108,26 +118,30 @@ public static class Host
 
 	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
-	/// <summary>Each active GUITexture inside the screen, then what GUI.Label and GUI.Button drew.</summary>
+	/// <summary>The time scale and volume; each active GUITexture inside the screen, back to front; then what GUI.Label and GUI.Button drew.</summary>
 	static void Screen()
 	{
-		Console.WriteLine("scene " + Application.loadedLevelName);
+		Console.WriteLine("scene " + Application.loadedLevelName + " timeScale=" + Time.timeScale + " volume=" + AudioListener.volume);
 		Rect screen = new Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height);
-		foreach (GameObject o in Engine.Objects)
+		foreach (GameObject o in Engine.Objects.Where(o => o.guiTexture != null && o.activeInHierarchy).OrderBy(o => o.transform.position.z))
 		{
 			GUITexture g = o.guiTexture;
-			if (g == null || !o.activeInHierarchy) continue;
 			Rect r = g.GetScreenRect();
 			if (r.x + r.width > 0 && r.x < screen.width && r.y + r.height > 0 && r.y < screen.height)
-				Console.WriteLine("  " + o.name + " " + r + " " + (g.texture == null ? "" : g.texture.name));
+				Console.WriteLine("  " + o.name + " z=" + o.transform.position.z + " " + r + " " + (g.texture == null ? "" : g.texture.name) + " alpha=" + g.color.a);
 		}
 		foreach (GUI.Drawn d in GUI.Last) Console.WriteLine("  " + d.kind + " " + d.rect + " " + d.text);
 	}
 
-	/// <summary>An object's state and its scripts' public fields and properties.</summary>
+	/// <summary>An object's state, what the scripts set on its engine components, and its scripts' public fields and properties.</summary>
 	static void Show(GameObject go)
 	{
-		Console.WriteLine(go.name + " active=" + go.activeInHierarchy + " position=" + go.transform.position + " rotation=" + go.transform.rotation);
+		Console.WriteLine(go.name + " active=" + go.activeInHierarchy + " position=" + go.transform.position + " rotation=" + go.transform.rotation + " scale=" + go.transform.localScale);
+		foreach (Component c in go.GetComponents<Component>())
+		{
+			string state = State(c);
+			if (state != null) Console.WriteLine("  " + c.GetType().Name + " " + state);
+		}
 		foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
 		{
 			Type t = mb.GetType();
@@ -136,6 +150,28 @@ public static class Host
 			foreach (PropertyInfo p in t.GetProperties(BindingFlags.Public | BindingFlags.Instance))
 				if (p.DeclaringType.Assembly == t.Assembly) Console.WriteLine("  " + t.Name + "." + p.Name + " = " + Text(p.GetValue(mb)));
 		}
+	}
+
+	/// <summary>What the scripts set on an engine component; null for a script or a transform.</summary>
+	static string State(Component c)
+	{
+		Rigidbody body = c as Rigidbody;
+		if (body != null) return "velocity=" + body.velocity + " drag=" + body.drag + " isKinematic=" + body.isKinematic;
+		WheelCollider wheel = c as WheelCollider;
+		if (wheel != null) return "motorTorque=" + wheel.motorTorque + " brakeTorque=" + wheel.brakeTorque + " steerAngle=" + wheel.steerAngle + " rpm=" + wheel.rpm;
+		if (c is Collider) return "isTrigger=" + ((Collider)c).isTrigger;
+		if (c is AudioSource) return "isPlaying=" + ((AudioSource)c).isPlaying;
+		if (c is Light) return "enabled=" + ((Light)c).enabled + " intensity=" + ((Light)c).intensity;
+		Renderer renderer = c as Renderer;
+		if (renderer != null)
+		{
+			Material m = renderer.sharedMaterial; // reading .material would copy it
+			return m == null ? "material=null" : "material=" + m.name + " mainTexture=" + Text(m.mainTexture) + " shader=" + Text(m.shader);
+		}
+		GUITexture g = c as GUITexture;
+		if (g != null) return "enabled=" + g.enabled + " texture=" + Text(g.texture) + " pixelInset=" + g.pixelInset + " alpha=" + g.color.a;
+		if (c is GUIText) return "text=" + ((GUIText)c).text;
+		return null;
 	}
 
 	static string Text(object value)

@@ -127,7 +127,12 @@ public static class Scenes
 		Vector3[] path = { new Vector3(0, 15, -60), new Vector3(0, 8, -40), new Vector3(0, 3, -20), new Vector3(0, 0.5f, 0) };
 		for (int i = 0; i < 4; i++) Make("w" + (i + 1), path[i]);
 
-		Fill(Make("FailMenu", Vector3.zero).AddComponent<FailScript>());
+		// The fail screen's dim panel covers the screen, transparent until FailScript fades it in.
+		FailScript fail = Make("FailMenu", Vector3.zero).AddComponent<FailScript>();
+		fail.Fail_Panel = Gui("Fail_Panel", 0, 0, fail.transform);
+		fail.Fail_Panel.texture = new Texture2D(Screen.width, Screen.height) { name = "Fail_Panel" };
+		fail.Fail_Panel.color = new Color(0.5f, 0.5f, 0.5f, 0);
+		Fill(fail);
 		Sound("crashsound", null);
 		Gui("tap", 0, 0);
 		Gui("pause", 0.93f, 0.88f);
@@ -186,7 +191,12 @@ public static class Scenes
 		ghost.AddComponent<Rigidbody>();
 		JGhostCar ghostCar = ghost.AddComponent<JGhostCar>();
 		ghostCar.playback = route;
-		ghostCar.wheels = new JCar.WheelData[0];
+		ghostCar.wheels = new JCar.WheelData[4];
+		for (int i = 0; i < 4; i++)
+		{
+			GameObject wheel = Make(plane.transform.GetChild(i).name, plane.transform.GetChild(i).localPosition, ghost.transform);
+			ghostCar.wheels[i] = new JCar.WheelData { col = wheel.AddComponent<WheelCollider>(), steer = i < 2 };
+		}
 		ghost.SetActive(false);
 		JSpawnGhosts spawner = Make("GhostSpawner", Vector3.zero).AddComponent<JSpawnGhosts>();
 		spawner.original = ghostCar;
@@ -217,6 +227,10 @@ public static class Scenes
 		foreach (string name in new string[] { "gameWin_Panel", "Game_Complete_Home", "Game_Complete_MoreGames" })
 			Set(win, name, Gui(name, OffScreen.x, OffScreen.y, gamePage));
 		win.gameWin_BG = Gui("gameWin_BG", 0, 0, gamePage);
+		// GUI textures draw back to front by z. A star is earned at z 1 and not at 0, so the
+		// backgrounds sit between, and the panels and buttons in front of them.
+		foreach (GameObject o in Engine.Objects)
+			if (o.guiTexture != null && Array.IndexOf(stars, o.name) < 0) o.transform.localPosition += new Vector3(0, 0, o.name.EndsWith("_BG") ? 0.25f : 0.5f);
 		win.GameCompleteMsg = Make("GameCompleteMsg", OffScreen, gamePage).AddComponent<GUIText>();
 		Fill(win);
 	}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class LoadingFinal : MonoBehaviour {
 
@@ -6,7 +7,9 @@ public class LoadingFinal : MonoBehaviour {
 	public static string levelName;
 
 	// Level selection passes through here twice: first to plane selection, then to the level.
-	void Start () {
+	// One frame passes first, so the loading picture is seen.
+	IEnumerator Start () {
+		yield return null;
 		if (GoToPlaneSelection) {
 			GoToPlaneSelection = false;
 			Application.LoadLevel("PlaneSelection");

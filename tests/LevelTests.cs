@@ -176,8 +176,12 @@ public class LevelTests : GameTest
 		Assert.True(Named("BackFire").activeSelf);
 		Assert.True(Named("FailMenu").activeSelf);
 		Assert.False(OnScreen("Btn_RePlay"));
+		Assert.Equal(0, Named("Fail_Panel").guiTexture.color.a);
 		Run("wait 2.1");
 		Assert.True(OnScreen("Btn_RePlay") && OnScreen("Btn_Home"));
+		// The dim panel covers the screen and fades in.
+		Assert.Equal(new Rect(0, 0, Screen.width, Screen.height), Named("Fail_Panel").guiTexture.GetScreenRect());
+		Assert.InRange(Named("Fail_Panel").guiTexture.color.a, 0.25f, 0.45f);
 		Run("tap Btn_RePlay");
 		Assert.Equal("Level01", Application.loadedLevelName);
 		Assert.False(Named("FailMenu").activeSelf || Named("BackFire").activeSelf);
@@ -249,7 +253,7 @@ public class LevelTests : GameTest
 		GameObject bus = Named("AI_BUS"), mover = Named("MovingObstacle");
 		Assert.False(bus.rigidbody.isKinematic);
 		Vector3 start = mover.transform.position;
-		Run("touch Plane01_new(Clone) ObstacleTrigger", "wait 0.5");
+		Run("touch Plane01_new(Clone) ObstacleTrigger", "wait 0.5", "touch Plane01_new(Clone) ObstacleTrigger", "wait 0.5");
 		Assert.True(mover.GetComponent<wpobstacle>().enabled);
 		Assert.NotEqual(start, mover.transform.position);
 		for (int i = 1; i <= 4; i++) Assert.True(Named("NewArrow" + i).activeSelf && !Named("OldArrow" + i).activeSelf);
@@ -311,6 +315,7 @@ public class LevelTests : GameTest
 		Run("wait 0.5", "send GhostSpawner DoSpawn");
 		GameObject ghost = Named("Ghost(Clone)");
 		Assert.True(ghost.activeSelf);
+		Assert.False(float.IsNaN(ghost.GetComponent<JGhostCar>().MotorRPM));
 		Assert.True(Vector3.Distance(from, ghost.transform.position) < 1, ghost.transform.position.ToString());
 		Run("wait 0.48");
 		Assert.True(Vector3.Distance(halfway, ghost.transform.position) < 1, ghost.transform.position.ToString());
@@ -330,13 +335,13 @@ public class LevelTests : GameTest
 		Vector3 scale = Named("Background").transform.localScale;
 		Assert.True(Math.Abs(scale.x - height * 1.6f / 12.5f) < 1e-4f && Math.Abs(scale.y - height / 8) < 1e-4f, scale.ToString());
 
-		// The loading picture fills the screen.
+		// The loading picture fills the screen for a frame, then the level loads.
 		LoadingFinal.levelName = "Level01";
 		Application.LoadLevel("LevelLoading");
+		Run("wait 0.01", "wait 0.01");
+		Assert.Equal("LevelLoading", Application.loadedLevelName);
+		Assert.Equal(new Rect(0, 0, Screen.width, Screen.height), Named("LoadingPicture").guiTexture.pixelInset);
 		Run("wait 0.01");
-		GUITexture picture = Named("LoadingPicture").guiTexture;
-		Run("wait 0.01");
-		Assert.Equal(new Rect(0, 0, Screen.width, Screen.height), picture.pixelInset);
 
 		// Level: the arrows light up for one frame a second, the propeller turns 500 degrees a second.
 		Assert.Equal("Level01", Application.loadedLevelName);

@@ -206,6 +206,7 @@ namespace UnityEngine
 		{
 			foreach (Object o in destroyQueue.ToArray())
 			{
+				if (o.destroyed) continue; // destroyed already: nothing more to do
 				GameObject go = o as GameObject;
 				if (go != null)
 				{
