@@ -109,7 +109,8 @@ public static class Scenes
 		GameObject plane = (GameObject)Object.Instantiate(prefab);
 		plane.SetActive(true);
 		plane.transform.position = new Vector3(0, 20, -80);
-		plane.AddComponent<Rigidbody>();
+		// With this mass, holding Accelerate carries the plane from w4 to the parking spot in under 4 s.
+		plane.AddComponent<Rigidbody>().mass = 500;
 		JControlledCar car = plane.AddComponent<JControlledCar>();
 		car.wheels = new JCar.WheelData[4];
 		for (int i = 0; i < 4; i++) car.wheels[i] = new JCar.WheelData { col = plane.transform.GetChild(i).GetComponent<WheelCollider>(), steer = i < 2 };
@@ -194,7 +195,9 @@ public static class Scenes
 		ghostCar.wheels = new JCar.WheelData[4];
 		for (int i = 0; i < 4; i++)
 		{
-			GameObject wheel = Make(plane.transform.GetChild(i).name, plane.transform.GetChild(i).localPosition, ghost.transform);
+			Transform model = plane.transform.GetChild(i);
+			GameObject wheel = Make(model.name, model.localPosition, ghost.transform);
+			wheel.transform.localRotation = model.localRotation;
 			ghostCar.wheels[i] = new JCar.WheelData { col = wheel.AddComponent<WheelCollider>(), steer = i < 2 };
 		}
 		ghost.SetActive(false);
@@ -295,7 +298,9 @@ public static class Scenes
 		for (int i = 0; i < 4; i++)
 		{
 			GameObject wheel = Make(wheels[i], new Vector3(i % 2 == 0 ? -2 : 2, -1, i < 2 ? 4 : -3), plane.transform);
-			wheel.AddComponent<WheelCollider>();
+			// The wheels face the tail: the scripts' gears give driving nose first a negative torque.
+			wheel.transform.localRotation = Quaternion.Euler(0, 180, 0);
+			wheel.AddComponent<WheelCollider>().radius = 0.5f;
 			if (i < 2) wheel.AddComponent<frontcheck>();
 			else wheel.AddComponent<backcheck>();
 		}

@@ -65,7 +65,7 @@ public class JCar : MonoBehaviour {
 				wd.col.motorTorque = 0;
 			}
 		}
-		rpm = Mathf.Max(idleRPM, rpmSum / driven * Mathf.Abs(ratio));
+		rpm = Mathf.Max(idleRPM, rpmSum / driven * ratio);
 		distance += rigidbody.velocity.magnitude * Time.deltaTime;
 	}
 }

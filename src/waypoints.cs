@@ -21,7 +21,9 @@ public class waypoints : MonoBehaviour {
 		if (islanded) {
 			return;
 		}
+		// The plane lands level: it keeps its heading and loses the pitch of the approach.
 		if (Vector3.Distance(transform.position, points[3].position) <= reach) {
+			transform.rotation = Quaternion.Euler(0, transform.eulerAngles.y, 0);
 			islanded = true;
 			print("landed");
 			return;

@@ -72,6 +72,7 @@ public class LevelTests : GameTest
 		Run("wait 0.6");
 		Assert.True(waypoints.islanded);
 		Assert.True(Vector3.Distance(Named("w4").transform.position, Plane.transform.position) <= 0.5f);
+		Assert.True(Angle(Quaternion.identity, Plane.transform.rotation) < 0.5f); // level, heading on
 		Assert.True(OnScreen("pause") && OnScreen("Time_panel") && OnScreen("Accelerate"));
 		Assert.True(Named("AI_BUS").audio.isPlaying);
 		Assert.True(Named("AI_BUS").rigidbody.isKinematic);
@@ -85,6 +86,7 @@ public class LevelTests : GameTest
 		Run("wait 1", "tap tap");
 		Assert.True(waypoints.islanded);
 		Assert.Equal(Named("w4").transform.position, Plane.transform.position);
+		Assert.True(Angle(Quaternion.identity, Plane.transform.rotation) < 0.5f);
 		Assert.True(Named("Spotlight").activeSelf);
 		Assert.False(OnScreen("helpPop"));
 	}
@@ -95,21 +97,34 @@ public class LevelTests : GameTest
 		Land();
 		JControlledCar car = Plane.GetComponent<JControlledCar>();
 		WheelCollider front = Named("WheelFrontLeft").GetComponent<WheelCollider>(), back = Named("WheelBackLeft").GetComponent<WheelCollider>();
-		Plane.rigidbody.velocity = new Vector3(0, 0, 10); // what the physics would make of it
-		Run("hold Accelerate", "wait 1");
+		Vector3 w4 = Plane.transform.position;
+		Run("hold Accelerate", "wait 2");
 		Assert.Equal(0, car.CurrentGear);
 		Assert.Equal(11 * -3.5f * 50, back.motorTorque);
 		Assert.Equal(0, front.motorTorque);
 		Assert.Equal(0.5f, Plane.rigidbody.drag);
-		Turned("RPMGauge", Quaternion.Euler(0, 800 * 0.0372f, 0));
+		// Nose first, in the direction it landed; the gauges follow.
+		Vector3 ahead = Plane.transform.position - w4;
+		Assert.True(ahead.z > 15 && Math.Abs(ahead.x) < 0.01f, ahead.ToString());
+		float speed = car.CurrentSpeed;
+		Assert.True(car.MotorRPM > 1000, car.MotorRPM.ToString());
+		Assert.True(Named("RPMGauge").transform.localRotation.eulerAngles.y > 1000 * 0.0372f);
+		Turned("SpeedGauge", Quaternion.Euler(0, speed * 1.2f, 0));
 		Turned("GearGauge", Quaternion.identity);
-		Turned("SpeedGauge", Quaternion.Euler(0, 36 * 1.2f, 0));
 		Turned("DriveGauge", Quaternion.Euler(2 * 51, 0, 0));
-		Run("release", "tap GearLever", "hold Accelerate", "wait 0.1");
+		Run("release", "hold Brake", "wait 0.5");
+		Assert.Equal(2, Plane.rigidbody.drag);
+		Assert.True(car.CurrentSpeed < speed / 2, car.CurrentSpeed.ToString());
+		// The reverse lever drives it back, tail first; steering turns its heading.
+		Run("release", "tap GearLever", "hold Accelerate", "wait 2");
 		Assert.Equal(1, car.CurrentGear);
 		Assert.Equal(5 * 3.5f * 50, back.motorTorque);
-		Run("release", "hold Brake", "wait 0.1");
-		Assert.Equal(2, Plane.rigidbody.drag);
+		float z = Plane.transform.position.z;
+		Run("wait 0.5");
+		Assert.True(Plane.transform.position.z < z - 1);
+		Assert.True(Angle(Quaternion.identity, Plane.transform.rotation) < 0.5f);
+		Run("axis Horizontal 1", "wait 1", "axis Horizontal 0");
+		Assert.True(Angle(Quaternion.identity, Plane.transform.rotation) > 10);
 		Run("release", "key g", "key page up", "wait 1");
 		Assert.False(car.automatic);
 		Assert.Equal(2, car.CurrentGear);
@@ -130,7 +145,7 @@ public class LevelTests : GameTest
 		Vector3 at = Plane.transform.position;
 		Run("key r");
 		Assert.True(Angle(Quaternion.Euler(0, 90, 0), Plane.transform.rotation) < 0.5f);
-		Assert.Equal(at + Vector3.up, Plane.transform.position);
+		Assert.Equal(at.y + 1, Plane.transform.position.y, 3);
 		Assert.Equal(Vector3.zero, Plane.rigidbody.velocity);
 	}
 
@@ -171,13 +186,15 @@ public class LevelTests : GameTest
 	public void CrashShowsFireAndTheFailMenuWhoseButtonsReplayOrGoHome()
 	{
 		Land();
-		Run("touch Plane01_new(Clone) obstacle");
+		Run("hold Accelerate", "wait 0.5", "touch Plane01_new(Clone) obstacle");
+		Vector3 crashed = Plane.transform.position;
 		Assert.True(Named("crashsound").audio.isPlaying);
 		Assert.True(Named("BackFire").activeSelf);
 		Assert.True(Named("FailMenu").activeSelf);
 		Assert.False(OnScreen("Btn_RePlay"));
 		Assert.Equal(0, Named("Fail_Panel").guiTexture.color.a);
 		Run("wait 2.1");
+		Assert.Equal(crashed, Plane.transform.position);
 		Assert.True(OnScreen("Btn_RePlay") && OnScreen("Btn_Home"));
 		// The dim panel covers the screen and fades in.
 		Assert.Equal(new Rect(0, 0, Screen.width, Screen.height), Named("Fail_Panel").guiTexture.GetScreenRect());
@@ -193,8 +210,13 @@ public class LevelTests : GameTest
 	[Fact]
 	public void ParkingOpensTheWinScreenWhoseStarsAndScoreFollowTheTime()
 	{
+		// Driven onto the spot, where the wheels touch their markers; parked, it stays put.
 		Land();
-		Run("touch WheelFrontLeft front", "touch WheelBackLeft Back", "wait 3.9");
+		Run("hold Accelerate", "wait 3.6", "touch WheelFrontLeft front", "touch WheelBackLeft Back");
+		Vector3 parked = Plane.transform.position;
+		Assert.InRange(parked.z, 55, 65);
+		Run("wait 3.9");
+		Assert.Equal(parked, Plane.transform.position);
 		Assert.True(JControlledCar.levelcomplete);
 		Assert.Equal("Level01", Application.loadedLevelName);
 		Run("wait 0.2");

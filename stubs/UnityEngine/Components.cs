@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine's components and assets: only the members the game's scripts and the
-// start call. No renderer and no physics simulation: fields are kept as set; Physics finds hits on
-// box colliders and passes on the contacts the host reports.
+// start call. No renderer and no physics simulation beyond a plain wheel step (Physics.Step): other
+// fields are kept as set; Physics finds hits on box colliders and passes on the contacts the host
+// reports.
 using System;
 using System.Collections.Generic;
 
@@ -9,7 +10,7 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float drag;
+		public float drag, mass = 1;
 		public bool isKinematic, useGravity = true, freezeRotation;
 		public RigidbodyConstraints constraints;
 	}
@@ -35,8 +36,8 @@ namespace UnityEngine
 
 	public class WheelCollider : Collider
 	{
-		public float motorTorque, brakeTorque, steerAngle;
-		/// <summary>No wheel turns here; the host may set it.</summary>
+		public float motorTorque, brakeTorque, steerAngle, radius = 0.5f;
+		/// <summary>Follows the body's speed along the wheel's facing (Physics.Step).</summary>
 		public float rpm;
 	}
 
@@ -77,6 +78,50 @@ namespace UnityEngine
 			}
 			return hit.collider != null;
 		}
+
+		/// <summary>
+		/// Not Unity's API: after each fixed step's FixedUpdate, moves each active, non-kinematic body
+		/// with active wheel colliders below it as a plain wheeled body. The position moves by the
+		/// velocity; the steering wheels turn the heading, and the velocity with it, by the distance
+		/// travelled over the wheelbase; each wheel's motor torque over its radius pushes along the
+		/// wheel's facing; drag slows the body; each wheel's rpm follows the speed. No gravity and no
+		/// collisions: contacts are the host's.
+		/// </summary>
+		internal static void Step(float dt)
+		{
+			foreach (GameObject o in Engine.objects.ToArray())
+			{
+				Rigidbody body = o.rigidbody;
+				if (body == null || body.isKinematic || !o.activeInHierarchy) continue;
+				List<WheelCollider> wheels = new List<WheelCollider>();
+				foreach (GameObject w in Engine.objects)
+					if (w.activeInHierarchy && w.collider is WheelCollider && w.collider.attachedRigidbody == body) wheels.Add((WheelCollider)w.collider);
+				if (wheels.Count == 0) continue;
+				Transform t = o.transform;
+				float distance = Dot(body.velocity, t.rotation * Vector3.forward) * dt, steer = 0, front = float.MinValue, back = float.MaxValue;
+				int steering = 0;
+				t.position += body.velocity * dt;
+				Vector3 push = Vector3.zero;
+				foreach (WheelCollider w in wheels)
+				{
+					float z = t.InverseTransformPoint(w.transform.position).z;
+					front = Math.Max(front, z);
+					back = Math.Min(back, z);
+					if (w.steerAngle != 0) { steer += w.steerAngle; steering++; }
+					push += w.transform.rotation * Vector3.forward * (w.motorTorque / w.radius);
+				}
+				if (steering > 0 && front > back)
+				{
+					Quaternion turn = Quaternion.AngleAxis(distance * (float)Math.Tan(steer / steering * Mathf.Deg2Rad) / (front - back) * Mathf.Rad2Deg, Vector3.up);
+					t.rotation = turn * t.rotation;
+					body.velocity = turn * body.velocity;
+				}
+				body.velocity = (body.velocity + push / body.mass * dt) * Math.Max(0, 1 - body.drag * dt);
+				foreach (WheelCollider w in wheels) w.rpm = Dot(body.velocity, w.transform.rotation * Vector3.forward) / (2 * Mathf.PI * w.radius) * 60;
+			}
+		}
+
+		static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
 
 		static float Axis(Vector3 v, int i) { return i == 0 ? v.x : i == 1 ? v.y : v.z; }
 

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player's run loop, with the rules the game's scripts rely on: a scene's
 // objects all exist before any Awake; Awake once, when an object is first active; Start before a
-// script's first Update; then each frame FixedUpdate (0.02 s steps of scaled time), Update,
-// coroutines, Invoke timers, LateUpdate, OnGUI; Destroy and scene loads at the end of the frame.
+// script's first Update; then each frame FixedUpdate and the wheel step (0.02 s steps of scaled
+// time), Update, coroutines, Invoke timers, LateUpdate, OnGUI; Destroy and scene loads at the end
+// of the frame.
 // Not part of Unity's API: the host (the start, the tests) registers scenes and runs frames here.
 using System;
 using System.Collections;
@@ -49,6 +50,7 @@ namespace UnityEngine
 				fixedTime -= FixedStep;
 				Time.deltaTime = FixedStep;
 				Broadcast("FixedUpdate");
+				Physics.Step(FixedStep);
 			}
 			Time.deltaTime = frameDelta;
 			RunStarts();
