@@ -82,7 +82,7 @@ public static class Host
 			}
 			Vector3 point = ScreenPoint(go);
 			// A device is pressed only on its screen.
-			if (point.x < 0 || point.y < 0 || point.x >= UnityEngine.Screen.width || point.y >= UnityEngine.Screen.height || point.z < 0) return Say(name + " is off screen");
+			if (point.z < 0 || !new Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height).Contains(point)) return Say(name + " is off screen");
 			if (cmd == "tap") Tap(point);
 			else
 			{

@@ -89,15 +89,21 @@ namespace UnityEngine
 		/// </summary>
 		internal static void Step(float dt)
 		{
-			foreach (GameObject o in Engine.objects.ToArray())
+			// An active wheel's body is active too.
+			Dictionary<Rigidbody, List<WheelCollider>> bodies = new Dictionary<Rigidbody, List<WheelCollider>>();
+			foreach (GameObject o in Engine.objects)
 			{
-				Rigidbody body = o.rigidbody;
-				if (body == null || body.isKinematic || !o.activeInHierarchy) continue;
-				List<WheelCollider> wheels = new List<WheelCollider>();
-				foreach (GameObject w in Engine.objects)
-					if (w.activeInHierarchy && w.collider is WheelCollider && w.collider.attachedRigidbody == body) wheels.Add((WheelCollider)w.collider);
-				if (wheels.Count == 0) continue;
-				Transform t = o.transform;
+				WheelCollider wheel = o.collider as WheelCollider;
+				Rigidbody owner = wheel == null || !o.activeInHierarchy ? null : wheel.attachedRigidbody;
+				if (owner == null || owner.isKinematic) continue;
+				if (!bodies.ContainsKey(owner)) bodies[owner] = new List<WheelCollider>();
+				bodies[owner].Add(wheel);
+			}
+			foreach (KeyValuePair<Rigidbody, List<WheelCollider>> kv in bodies)
+			{
+				Rigidbody body = kv.Key;
+				List<WheelCollider> wheels = kv.Value;
+				Transform t = body.transform;
 				float distance = Dot(body.velocity, t.rotation * Vector3.forward) * dt, steer = 0, front = float.MinValue, back = float.MaxValue;
 				int steering = 0;
 				t.position += body.velocity * dt;
@@ -121,7 +127,7 @@ namespace UnityEngine
 			}
 		}
 
-		static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
+		static float Dot(Vector3 a, Vector3 b) { return System.Numerics.Vector3.Dot(a.N, b.N); }
 
 		static float Axis(Vector3 v, int i) { return i == 0 ? v.x : i == 1 ? v.y : v.z; }
 
