@@ -155,7 +155,9 @@ public static class Scenes
 		// The parking spot and the way there.
 		Trigger("front", new Vector3(0, 0, 64));
 		Trigger("Back", new Vector3(0, 0, 56));
+		// The parking spot itself: solid, until a celebration lets the plane through it.
 		JFinish finish = Make("Finish", new Vector3(0, 0, 60)).AddComponent<JFinish>();
+		finish.gameObject.AddComponent<Collider>();
 		JShowDirection arrow = Make("DirectionArrow", new Vector3(0, 5, 0)).AddComponent<JShowDirection>();
 		arrow.finish = finish;
 		arrow.car = car;

@@ -25,9 +25,10 @@ public class ArrowRenderer : MonoBehaviour {
 			rend.material.shader = lightOn;	
 			LightTimer=1.0f;
 		}
-		else
+		else if (LightTimer<=0.0f)
 		{
 			rend.material.shader = lightOff;
+			LightTimer=1.0f;
 		}
 
 	}

@@ -175,6 +175,7 @@ public class JControlledCar : JCar {
 
 		DestinGreenAnim = GameObject.Find ("ParkGreen");
 		DestinYelloAnim = GameObject.Find ("ParkYellow");
+		dest = GameObject.Find ("Finish");
 	}
 	
 	// Update is called once per frame
@@ -336,17 +337,19 @@ public class JControlledCar : JCar {
 		if(backcheck.isback && frontcheck.isfront || frontcheck.isfront && backcheck.isback){
 			//complete the level
 			if(currentlevel!=16){
+				if(!levelcomplete)
+					StartCoroutine(wait(4f));
 				levelcomplete = true;
-				StartCoroutine(wait(4f));
 				rigidbody.velocity = Vector3.zero;
 				rigidbody.drag = 10;
 				print ("Am Here");
 				DestinGreenAnim.gameObject.SetActive(true);
 				DestinYelloAnim.gameObject.SetActive(false);
 			}else{
+				if(!levelcomplete)
+					StartCoroutine(wait1(4f));
 				levelcomplete = true;
 				print ("game clear");
-				StartCoroutine(wait1(4f));
 				rigidbody.velocity = Vector3.zero;
 				rigidbody.drag = 10;
 				print ("No...Am Here");
@@ -372,6 +375,8 @@ public class JControlledCar : JCar {
 		if (levelcomplete) {
 			
 			multitouch.controls.SetActive(false);
+			pausesymbol.gameObject.SetActive (false);
+			Time_Panel.gameObject.SetActive (false);
 			camview = 3;
 			
 			newsmoothfollow.angle++;
@@ -528,7 +533,7 @@ public class JControlledCar : JCar {
 			
 				}
 
-				if (waypoints.islanded && !paused && !levelfail) {
+				if (waypoints.islanded && !paused && !levelfail && !levelcomplete) {
 						pausesymbol.gameObject.SetActive (true);
 						Time_Panel.gameObject.SetActive (true);
 						multitouch.controls.gameObject.SetActive (true);
@@ -536,8 +541,8 @@ public class JControlledCar : JCar {
 				}
 
 				// Physics control goes back to the player only once the car has landed and the
-				// buttons are showing.
-				if (waypoints.islanded && newsmoothfollow.showbtns) {
+				// buttons are showing, and not after a crash.
+				if (waypoints.islanded && newsmoothfollow.showbtns && !levelfail) {
 					rigidbody.isKinematic = false;
 					disableLoadDrag = true;
 					showStart = false;

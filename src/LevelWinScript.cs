@@ -176,6 +176,7 @@ public class LevelWinScript : MonoBehaviour
 
             iTween.MoveTo(this.Game_Complete_MoreGames.gameObject, iTween.Hash("x", 0.7679902f, "y", 0.1958023f, "time", 0.6f, "delay", 1, "easetype", "easeOutExpo"));
             iTween.MoveTo(this.GameCompleteMsg.gameObject, iTween.Hash("x", 0.2f, "y", 0.65f, "time", 0.6f, "delay", 0.5f, "easetype", "easeOutExpo"));
+            showRating();
             if (draw1Stars)
             {
                 iTween.MoveTo(this.OneStar.gameObject, iTween.Hash("x", 0.4f, "y", 0.75f, "time", 0.6f, "delay", 2.0, "easetype", "easeOutExpo"));
@@ -423,7 +424,7 @@ public class LevelWinScript : MonoBehaviour
             gameConfigs.mee.shareTwitter("I am Playing this game http://games.example/pp3d/tw/");
         }
 
-        if (Game_Complete_Home.guiTexture.GetScreenRect().Contains(position))
+        if (Game_Complete_Home.guiTexture.GetScreenRect().Contains(position) && Game_Complete_Home.gameObject.activeInHierarchy)
         {
             MenuFinal.check = 3;
             LevelSelection.ShowLevel = 0;
@@ -431,7 +432,7 @@ public class LevelWinScript : MonoBehaviour
             Application.LoadLevel("MainMenu");
         }
 
-        if (Game_Complete_MoreGames.guiTexture.GetScreenRect().Contains(position))
+        if (Game_Complete_MoreGames.guiTexture.GetScreenRect().Contains(position) && Game_Complete_MoreGames.gameObject.activeInHierarchy)
         {
             Btn_Audio.audio.Play();
             gameConfigs.moreGames();

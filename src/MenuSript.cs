@@ -482,7 +482,7 @@ public static MenuSript myScript;
 		gameConfigs.moreGames();
  		Btn_Audio.audio.Play();
 		}
-		if (Btn_MG_Set.GetScreenRect().Contains(mousePosition) && Btn_MoreGames_Store.gameObject.activeInHierarchy)
+		if (Btn_MG_Set.GetScreenRect().Contains(mousePosition) && Btn_MG_Set.gameObject.activeInHierarchy)
         {
 		print("Moregames_Set pressed");
 		gameConfigs.moreGames();

@@ -252,6 +252,15 @@ public class LevelTests : GameTest
 		Assert.Equal(800, PlayerPrefs.GetInt(gameEnum.Score));
 		Assert.Equal(3, PlayerPrefs.GetInt(gameEnumsAeroplane.totalUnlockedLevels));
 		Assert.Equal(2, PlayerPrefs.GetInt(gameEnumsAeroplane.totalUnlockedPlanes));
+
+		// The win celebration lets the plane through the spot, then opens the final win screen.
+		Land();
+		JControlledCar.lvlcomplete = true;
+		Run("wait 0.1");
+		Assert.True(Named("Finish").collider.isTrigger);
+		Run("wait 8");
+		Assert.Equal("WinLevel", Application.loadedLevelName);
+		Assert.Equal(3, JControlledCar.sceen);
 	}
 
 	[Fact]
@@ -261,10 +270,16 @@ public class LevelTests : GameTest
 		Park();
 		Run("wait 1.5");
 		Assert.True(Named("LevelCompletePage").activeSelf);
+		// A press where the hidden page's Home and More Games lie does nothing.
+		Host.Tap(Host.ScreenPoint(Named("Game_Complete_Home")));
+		Assert.Equal("WinLevel", Application.loadedLevelName);
+		Assert.DoesNotContain("gameConfigs: moreGames", Log);
 		Run("tap Btn_Next", "wait 0.1");
 		Assert.Equal("WinLevel", Application.loadedLevelName);
 		Assert.True(Named("GameWinPage").activeSelf);
 		Assert.False(Named("LevelCompletePage").activeSelf);
+		Run("wait 1.6", "tap Game_Complete_Home");
+		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -365,11 +380,14 @@ public class LevelTests : GameTest
 		Assert.Equal(new Rect(0, 0, Screen.width, Screen.height), Named("LoadingPicture").guiTexture.pixelInset);
 		Run("wait 0.01");
 
-		// Level: the arrows light up for one frame a second, the propeller turns 500 degrees a second.
+		// Level: the arrows blink, a second lit and a second dark; the propeller turns 500 degrees a second.
 		Assert.Equal("Level01", Application.loadedLevelName);
 		Renderer arrow = Named("OldArrow1").renderer;
 		Quaternion propeller = Named("Propeller").transform.localRotation;
-		Every(60, Frames(126, () => arrow.material.shader.name == "Self-Illumin/Diffuse", () => arrow.material.shader.name == "Diffuse"));
+		int[] lit = Frames(126, () => arrow.material.shader.name == "Self-Illumin/Diffuse", () => arrow.material.shader.name == "Diffuse");
+		Assert.InRange(lit[0], 60, 61);
+		Assert.InRange(lit.Length, 59, 61);
+		Assert.Equal(lit[0] + lit.Length - 1, lit[lit.Length - 1]);
 		Assert.True(Math.Abs(Angle(propeller, Named("Propeller").transform.localRotation) - 30) < 0.5f); // 2.1 s * 500 = 3 turns less 30 degrees
 
 		// A teleport moves the plane; the direction arrow points from it to the finish.
