@@ -7,7 +7,6 @@ public class AIStopper : MonoBehaviour {
 
 
 
-	public AIStopper () {}
 
 	/// <summary>
 	/// Starts kinematic so the vehicle waits for the landing.

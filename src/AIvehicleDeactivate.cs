@@ -7,7 +7,6 @@ public class AIvehicleDeactivate : MonoBehaviour {
 
 
 
-	public AIvehicleDeactivate () {}
 
 	void OnTriggerEnter (Collider PlayerImpact){
 		if (PlayerImpact.gameObject.tag == "PlayerPlane") {

@@ -6,7 +6,6 @@ public class ArrowRenderer : MonoBehaviour {
 	private Shader lightOff;
 	private Shader lightOn;
 	private float LightTimer=1.0f;
-	public ArrowRenderer () {}
 	void Start () {
 	
 		// Reading rend.material gives this arrow its own material copy.

@@ -9,7 +9,6 @@ public class BackGround : MonoBehaviour {
 	public  float ResHeight;
 	
 	
-	public BackGround () {}
 
 	void Start () {
 		

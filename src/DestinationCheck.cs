@@ -6,7 +6,6 @@ public class DestinationCheck : MonoBehaviour
 	public bool front;
 	public bool back;
 	
-	public DestinationCheck () {}
 
 	void Start(){
 		front=false;

@@ -3,7 +3,6 @@ using UnityEngine;
 public class FanRotation : MonoBehaviour {
 	
 	
-	public FanRotation () {}
 
 	
 	// Update is called once per frame

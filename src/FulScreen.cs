@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class FulScreen : MonoBehaviour {
 
-	public FulScreen () {}
 
 	void Start () {
 	

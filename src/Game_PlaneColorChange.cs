@@ -6,7 +6,6 @@ public class Game_PlaneColorChange : MonoBehaviour {
 	
 	public Texture[] PlaneTexture;
 	
-	public Game_PlaneColorChange () {}
 
 	// Use this for initialization
 	void Awake () 

@@ -20,7 +20,6 @@ public class InGameColorChange : MonoBehaviour {
 	public Texture[] Plane07Texture;
 	
 	
-	public InGameColorChange () {}
 
 	void Awake () 
 	{
