@@ -145,8 +145,7 @@ public class JControlledCar : JCar {
 		levelname = Application.loadedLevelName;
 		// The scene name must be five characters followed by an integer, or int.Parse throws. A
 		// name ending in 12 gives level 12.
-		string stringlevel=levelname.Substring(5);
-		currentlevel = int.Parse(stringlevel);
+		currentlevel = int.Parse(levelname.Substring(5));
 
 
 		if(currentlevel ==1 || currentlevel == 8 || currentlevel == 14 || currentlevel == 15)
@@ -167,7 +166,7 @@ public class JControlledCar : JCar {
 
 		
 		camsymbol = Resources.Load ("CAM") as Texture2D;
-		pausesymbol.guiTexture.texture = (Texture)Resources.Load ("PAUSE BTNH")as Texture2D;
+		pausesymbol.texture = Resources.Load ("PAUSE BTNH") as Texture2D;
 		
 		backfire = GameObject.Find ("BackFire");
 		backfire.gameObject.SetActive(false);
@@ -237,8 +236,7 @@ public class JControlledCar : JCar {
 		#endregion
 		//Skip functionality
 		if(skip){
-			GameObject one = GameObject.Find("w4");
-			transform.position= one.transform.position;
+			transform.position= GameObject.Find("w4").transform.position;
 			skip = false;
 		}
 		
@@ -274,7 +272,7 @@ public class JControlledCar : JCar {
 
 		// Accelerating gives v = -11, or 5 with the reverse swipe. In automatic mode, v < 0 in
 		// gear 1 shifts down to gear 0 and v > 0 in gear 0 shifts up. In gear 0 the sign is
-		// flipped at line 306, so the motor gets 11 in gear 0 and 5 in gear 1.
+		// flipped below, so the motor gets 11 in gear 0 and 5 in gear 1.
 		float h = 0;
 		float v = 0;
 
@@ -334,7 +332,7 @@ public class JControlledCar : JCar {
 			}
 		
 		//checking for the complete level
-		if(backcheck.isback && frontcheck.isfront || frontcheck.isfront && backcheck.isback){
+		if(backcheck.isback && frontcheck.isfront){
 			//complete the level
 			if(currentlevel!=16){
 				if(!levelcomplete)
@@ -522,7 +520,7 @@ public class JControlledCar : JCar {
 				GUIStyle guiStyle = new GUIStyle();
 				guiStyle.padding = new RectOffset(0,0,0,0);
 				
-				if (waypoints.islanded && newsmoothfollow.showbtns && !levelcomplete && !paused && GUI.Button (new Rect (Screen.width / 90, Screen.height / 25, Screen.width / 10, Screen.height / 10), camsymbol,guiStyle) && !paused) {
+				if (waypoints.islanded && newsmoothfollow.showbtns && !levelcomplete && !paused && GUI.Button (new Rect (Screen.width / 90, Screen.height / 25, Screen.width / 10, Screen.height / 10), camsymbol,guiStyle)) {
 						// The camera button cycles 2, 3, 4, then back to 2. It starts at 1 from
 						// Awake.
 						if (camview < 4) {

@@ -75,7 +75,7 @@ public class LevelWinScript : MonoBehaviour
 
     void Start()
     {
-        Win_BG.pixelInset = new Rect(0f, 0f, (float)Screen.width, (float)Screen.height);
+        Win_BG.pixelInset = new Rect(0f, 0f, Screen.width, Screen.height);
         GuiTextureSizer(Win_Panel);
         GuiTextureSizer(Btn_Next);
         GuiTextureSizer(Btn_Replay);
@@ -170,7 +170,7 @@ public class LevelWinScript : MonoBehaviour
         {
             LevelComplete.SetActive(false);
             GameComplete.SetActive(true);
-            gameWin_BG.pixelInset = new Rect(0f, 0f, (float)Screen.width, (float)Screen.height);
+            gameWin_BG.pixelInset = new Rect(0f, 0f, Screen.width, Screen.height);
             iTween.MoveTo(this.gameWin_Panel.gameObject, iTween.Hash("x", 0.175f, "y", 0.3f, "time", 1, "delay", 0.5f, "easetype", "easeOutExpo"));
             iTween.MoveTo(this.Game_Complete_Home.gameObject, iTween.Hash("x", 0.15f, "y", 0.1958023f, "time", 0.6f, "delay", 1, "easetype", "easeOutExpo"));
 
@@ -304,9 +304,9 @@ public class LevelWinScript : MonoBehaviour
         if (JControlledCar.currentlevel <= 15)
         {
             // Upper label is the saved total score; the lower one is this level's score.
-            GUI.Label(new Rect(Screen.width / 1.55f, Screen.height / 1.7f, 200, 100), string.Empty + PlayerPrefs.GetInt(gameEnum.Score).ToString(), textStyle);
+            GUI.Label(new Rect(Screen.width / 1.55f, Screen.height / 1.7f, 200, 100), PlayerPrefs.GetInt(gameEnum.Score).ToString(), textStyle);
 
-            GUI.Label(new Rect(Screen.width / 1.55f, Screen.height / 2f, 200, 100), string.Empty + levelscore.ToString(), textStyle);
+            GUI.Label(new Rect(Screen.width / 1.55f, Screen.height / 2f, 200, 100), levelscore.ToString(), textStyle);
         }
 
     }
@@ -445,7 +445,7 @@ public class LevelWinScript : MonoBehaviour
     /// </summary>
     void GameCompletMenu()
     {
-        gameWin_BG.pixelInset = new Rect(0f, 0f, (float)Screen.width, (float)Screen.height);
+        gameWin_BG.pixelInset = new Rect(0f, 0f, Screen.width, Screen.height);
         iTween.MoveTo(this.gameWin_Panel.gameObject, iTween.Hash("x", 0.175f, "y", 0.3f, "time", 1, "delay", 0.5f, "easetype", "easeOutExpo"));
         iTween.MoveTo(this.Game_Complete_Home.gameObject, iTween.Hash("x", 0.15f, "y", 0.1958023f, "time", 0.6f, "delay", 1, "easetype", "easeOutExpo"));
 
