@@ -20,7 +20,7 @@ public class AIStopper : MonoBehaviour {
 	void Update () {
 		// GameStarted latches, so the siren and the delayed release happen once.
 		if (waypoints.islanded && !GameStarted) {
-			Siren.audio.Play();
+			Siren.Play();
 			GameStarted=true;
 			StartCoroutine(StartEngine (2.0f));
 		}
@@ -33,7 +33,7 @@ public class AIStopper : MonoBehaviour {
 		{
 			print("entered trigger AIStop");
 			gameObject.rigidbody.isKinematic=true;
-			Siren.audio.Stop();
+			Siren.Stop();
 		}
 		if (AIvehicleStopper.gameObject.tag== "PlayerPlane")
 		{
@@ -42,8 +42,8 @@ public class AIStopper : MonoBehaviour {
 		}
 	}
 	
-	IEnumerator StartEngine (float Start){
-		yield return new WaitForSeconds(Start);
+	IEnumerator StartEngine (float delay){
+		yield return new WaitForSeconds(delay);
 		gameObject.rigidbody.isKinematic=false;
 	}
 }

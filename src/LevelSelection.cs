@@ -84,9 +84,9 @@ public class LevelSelection : MonoBehaviour
         GuiTextureSizer(LS_Panel2);
         GuiTextureSizer(LS_Title);
         // Fixed at 15 to match the five pages of three.
-        for (int LS2 = 0; LS2 < 15; LS2++)
+        for (int i = 0; i < 15; i++)
         {
-            GuiTextureSizer(Levels[LS2]);
+            GuiTextureSizer(Levels[i]);
         }
 
         // The chosen branch depends only on ShowLevel: pages 1 to 5 slide in, page 0 slides
@@ -278,10 +278,10 @@ public class LevelSelection : MonoBehaviour
     {
         if (ShowLevel == 0)
         {
-            for (int LS = 0; LS < 15; LS++)
+            for (int i = 0; i < 15; i++)
             {
                 // Sends every level button up, whichever page was showing.
-                iTween.MoveTo(Levels[LS].gameObject, iTween.Hash("y", 1.5f, "time", 0.5, "islocal", true, "delay", 0f, "easetype", iTween.EaseType.easeInOutSine));
+                iTween.MoveTo(Levels[i].gameObject, iTween.Hash("y", 1.5f, "time", 0.5, "islocal", true, "delay", 0f, "easetype", iTween.EaseType.easeInOutSine));
             }
             iTween.MoveTo(LS_Panel.gameObject, iTween.Hash("y", -1f, "time", 1, "islocal", true, "delay", 0f, "easetype", iTween.EaseType.easeInOutSine));
             iTween.MoveTo(LS_Title.gameObject, iTween.Hash("y", 1.15f, "time", 1, "islocal", true, "delay", 0f, "easetype", iTween.EaseType.easeInOutSine));

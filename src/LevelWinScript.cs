@@ -56,7 +56,7 @@ public class LevelWinScript : MonoBehaviour
     private GameObject LevelComplete;
     float GUIPageWidth = 1280f;
     float GUIPageHeight = 800f;
-    float a;
+    float scoreAlpha;
 
     void Awake()
     {
@@ -297,9 +297,9 @@ public class LevelWinScript : MonoBehaviour
         textStyle.fontSize = int.Parse(s.ToString());
         // The fade-in advances once per OnGUI call, not per second. It reaches full opacity after
         // 400 calls.
-        if (a < 1)
-            a += 0.0025f;
-        textStyle.normal.textColor = new Color(1, 1, 1, (a));
+        if (scoreAlpha < 1)
+            scoreAlpha += 0.0025f;
+        textStyle.normal.textColor = new Color(1, 1, 1, scoreAlpha);
         textStyle.font = scoreFont;
         if (JControlledCar.currentlevel <= 15)
         {

@@ -23,7 +23,7 @@ public class iTween : MonoBehaviour
 
 	Kind kind;
 	bool dead;
-	bool started;
+	bool begun;
 	float elapsed;
 	float delay;
 	float duration;
@@ -111,9 +111,9 @@ public class iTween : MonoBehaviour
 		if (elapsed < delay)
 			return;
 
-		if (!started)
+		if (!begun)
 		{
-			started = true;
+			begun = true;
 			TakeStart();
 		}
 
